@@ -1,0 +1,9 @@
+namespace Zalvotia.Ics.Stretch.Localization
+{
+    /// <summary>
+    /// The module's texts, in Localization/Stretch/{culture}.json.
+    /// </summary>
+    public class StretchResource
+    {
+    }
+}
