@@ -23,7 +23,7 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Modal
 {
     using Volo.Abp.AspNetCore.Mvc.UI.TagHelpers;
 
-    public class AbpModalTagHelper() : AbpTagHelper("div", "modal d-block")
+    public class AbpModalTagHelper() : AbpTagHelper("div", "modal")
     {
         public string? Size { get; set; }
 
@@ -71,10 +71,12 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Table
         public override void Process(TagHelperContext context, TagHelperOutput output)
         {
             base.Process(context, output);
-            var classes = (StripedRows ? " table-striped" : "") + (Hover ? " table-hover" : "") + (Responsive ? " table-responsive" : "");
-            if (classes != "")
+            foreach (var (on, cssClass) in new[] { (StripedRows, "table-striped"), (Hover, "table-hover"), (Responsive, "table-responsive") })
             {
-                output.AddClass(classes.Trim(), System.Text.Encodings.Web.HtmlEncoder.Default);
+                if (on)
+                {
+                    output.AddClass(cssClass, System.Text.Encodings.Web.HtmlEncoder.Default);
+                }
             }
         }
     }

@@ -4,10 +4,10 @@ using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
 
 namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Records.StretchRecord;
 
-public partial class DetailModalModel:AbpPageModel
+public partial class DetailModalModel:StretchPageModel
 {
     /// <summary>
-    /// The view reads this as Model.Model; null throws during rendering.
+    /// The detail the caller sent in the query; the view reads it as Model.Model.
     /// </summary>
     public StretchDetailDto Model { get; set; }
 }

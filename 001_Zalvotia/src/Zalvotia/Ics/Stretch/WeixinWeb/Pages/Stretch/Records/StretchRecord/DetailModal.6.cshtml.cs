@@ -9,7 +9,7 @@ using Microsoft.AspNetCore.Mvc;
 namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Records.StretchRecord
 {
     [Authorize()]
-    public class DetailModalModel : StretchPageModel
+    public partial class DetailModalModel : StretchPageModel
     {
         /// <summary>
         /// Bound on GET too, so the id can come from the query string; the hidden input sends it
@@ -40,10 +40,13 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Records.StretchRecord
 
         /// <summary>
         /// Loads the record and its line items. Closer fields are filled only for a closed record,
-        /// so an open one shows none.
+        /// so an open one shows none. The detail is bound from the request's query or route values
+        /// and not loaded here, so the dialog shows exactly what the caller sent.
         /// </summary>
-        public virtual async Task OnGetAsync()
+        public virtual async Task OnGetAsync(StretchDetailDto detail)
         {
+            Model = detail;
+
             var dto = await _recordService.GetAsync(Id);
             ViewModel = dto;
 

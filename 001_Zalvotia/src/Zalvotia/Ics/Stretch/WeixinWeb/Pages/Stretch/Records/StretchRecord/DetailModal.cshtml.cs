@@ -1,13 +1,14 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Zalvotia.Ics.Stretch.Records.Dtos;
+using Microsoft.AspNetCore.Mvc.RazorPages;
 using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
+using static Zalvotia.Ics.Stretch.Permissions.StretchPermissions;
 
 namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Records.StretchRecord;
 
-public class DetailModalModel : StretchPageModel
+public partial class DetailModalModel : StretchPageModel
 {
-    public DetailViewModel ViewModel { get; set; } = new DetailViewModel();
-
     /// <summary>
     /// The view reads this without a null check; only its parts may be null.
     /// </summary>
@@ -37,17 +38,11 @@ public class DetailModalModel : StretchPageModel
     /// UFCPanel Code
     /// </summary>
     public StretchDetailDto UfcPanelCodeDetail { get; set; } = new StretchDetailDto();
+}
 
-    /// <summary>
-    /// One second-table row per entry; empty shows none.
-    /// </summary>
-    public List<StretchDetailDto> Details { get; set; } = [];
+public class TechModel
+{
+    public string Name { get; set; }
 
-    public class DetailViewModel
-    {
-        /// <summary>
-        /// False by default, which shows the handling results table.
-        /// </summary>
-        public bool IsQualified { get; set; }
-    }
+    public string Value { get; set; }
 }
