@@ -2,44 +2,36 @@ using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Zalvotia.Ics.Stretch.Stretch;
-using Zalvotia.Ics.Stretch.TensiomenryData;
-using Volo.Abp.TenantManagement;
 using Zalvotia.Ics.Stretch.Platforms;
-using Zalvotia.Tormetra.CallCenter.WebApp.Pages;
+using Zalvotia.Ics.Stretch.Records;
+using Zalvotia.Ics.Stretch.Records.Dtos;
 namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
 {
-    public partial class DetailModalModel : AbpCallCenterManagementPageModel
+    public partial class DetailModalModel : StretchPageModel
     {
-        public TensiomenryDatumDto detail;
         /// <summary>
         /// Stays null until the fetch assigns it; the view renders a placeholder row while it is
         /// null.
         /// </summary>
         public PlatformDto platForm;
-        public StretchDto stretch;
+        public StretchRecordDto stretch;
+        private readonly IPlatformAppService _platFormService;
+        private readonly IStretchRecordAppService _streatchService;
         /// <summary>
-        /// The returned task is created unstarted, so the caller must call Start; the view does
-        /// this before reading platForm.
+        /// The view awaits this before reading platForm.
         /// </summary>
-        public Task
+        public async Task
 GetPlatForms(Guid platFormId)
         {
-            return new Task(async () =>
-            {
                 platForm = await _platFormService.GetAsync(platFormId);
-            });
         }
         /// <summary>
-        /// Also returns an unstarted task that needs Start.
+        /// Loads the record into stretch; the caller awaits it.
         /// </summary>
-        public Task
+        public async Task
 GetStrecth(Guid strechId)
         {
-            return new Task(async () =>
-            {
                 stretch = await _streatchService.GetAsync(strechId);
-            });
         }
     }
 }

@@ -1,6 +1,6 @@
-using Zalvotia.Ics.Stretch.StretchRecords;
-using Zalvotia.Ics.Stretch.Stretchs;
-using Zalvotia.Ics.Stretch.WeixinWeb.Pages.Shared;
+using Zalvotia.Ics.Stretch.Platforms;
+using Zalvotia.Ics.Stretch.Records;
+using Zalvotia.Ics.Stretch.Records.Dtos;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
@@ -15,7 +15,7 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
     /// Page model for the record detail pop-up; it loads one stretch record by id so the view can
     /// render its number and tension values.
     /// </summary>
-    public class DetailModalModel : MvcPopUpModalPageModel
+    public partial class DetailModalModel : StretchPageModel
     {
         /// <summary>
         /// SupportsGet lets the id bind from the query string of the GET that opens the modal, not
@@ -23,20 +23,22 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
         /// </summary>
         [BindProperty(SupportsGet = true)]
         public Guid stretchRealRecordId { get; set; }
-        public StretchRealRecordDto detail { get; set; }
-        public DetailModalModel(IStretchRecordAppService stretchRecordAppService)
+        public StretchDetailDto detail { get; set; }
+        public DetailModalModel(IStretchDetailAppService stretchDetailAppService,
+            IStretchRecordAppService streatchService, IPlatformAppService platFormService)
         {
-            // Points object mapping at this web module's mapping profiles; the other copy of this
-            // class leaves it unset.
-            ObjectMapperContext = typeof(AbpStretchWeixinWebModule);
-            this.stretchRecordAppService = stretchRecordAppService;
+            // Points object mapping at this web module's mapping profiles.
+            ObjectMapperContext = typeof(StretchWeixinWebModule);
+            this.stretchDetailAppService = stretchDetailAppService;
+            _streatchService = streatchService;
+            _platFormService = platFormService;
         }
         public async Task<IActionResult> OnGetAsync()
         {
-            detail = await stretchRecordAppService.GetAsync(stretchRealRecordId);
+            detail = await stretchDetailAppService.GetAsync(stretchRealRecordId);
             return Page();
            
         }
-        private readonly IStretchRecordAppService stretchRecordAppService;
+        private readonly IStretchDetailAppService stretchDetailAppService;
     }
 }
