@@ -15,7 +15,7 @@ namespace Zalvotia.Ics.Stretch.Records
         /// <summary>
         /// Closes or reopens a record with its closer, time, reason, treatment and result.
         /// </summary>
-        Task CloseAsync(Guid id, bool isClosed, Guid? closerId, string closerName, DateTime closeTime,
-            string reason, string treatmentMethod, string result);
+        Task CloseAsync(Guid id, bool isClosed, Guid? closerId, string? closerName, DateTime closeTime,
+            string? reason, string? treatmentMethod, string? result);
     }
 }

@@ -26,8 +26,8 @@ namespace Zalvotia.Ics.Stretch.Records
                 mapper.Map<List<StretchRecordDto>>(records));
         }
 
-        public async Task CloseAsync(Guid id, bool isClosed, Guid? closerId, string closerName, DateTime closeTime,
-            string reason, string treatmentMethod, string result)
+        public async Task CloseAsync(Guid id, bool isClosed, Guid? closerId, string? closerName, DateTime closeTime,
+            string? reason, string? treatmentMethod, string? result)
         {
             var record = await dbContext.StretchRecords.SingleAsync(x => x.Id == id);
             record.IsClosed = isClosed;
