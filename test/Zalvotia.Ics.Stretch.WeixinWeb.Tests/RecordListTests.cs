@@ -17,6 +17,7 @@ public class RecordListTests : IClassFixture<StretchHostFactory>
 
         Assert.Contains("<script src=\"/Pages/Stretch/Simple/Record/index.js\"></script>", page);
         Assert.Contains("<li>Stretch records</li>", page);
+        Assert.Contains("<a href=\"/Stretch/Home\" class=\"active\">Stretch</a>", page);
         Assert.Contains("id=\"btnLoadMore\"", page);
     }
 
