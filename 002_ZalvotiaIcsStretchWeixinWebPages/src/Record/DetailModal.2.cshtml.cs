@@ -24,7 +24,7 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
 
         public Guid Uid { set; get; }
 
-        public Records.Record Record { set; get; }
+        public Zalvotia.Ics.Stretch.Records.Record Record { set; get; }
 
         public StretchRecordDto Detail { set; get; }
 
@@ -34,7 +34,7 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
             // returns void, so Razor Pages runs it as a synchronous handler.
             var recordDto = _recordService.GetAsync(Id).Result;
             Uid = recordDto.UserId;
-            Record = ObjectMapper.Map<StretchRecordDto, Records.Record>(recordDto);
+            Record = ObjectMapper.Map<StretchRecordDto, Zalvotia.Ics.Stretch.Records.Record>(recordDto);
             // The view reads Detail without a null check, so a record without a detail fails to
             // render.
             Detail = Record.Detail;

@@ -31,7 +31,7 @@ namespace Zalvotia.Ics.Stretch.Pages.Stretch.RecordMaster
 
 				Detail = paginatedResult.Items
 				.OrderByDescending(x => x.Number)
-				.FirstOrDefault() ?? new StretchDetailListViewDto();
+				.FirstOrDefault() ?? new StretchDetailListViewDto { RecordMasterId = recordMasterId };
 
 				++Detail.Number;
 				Detail.Id = 0;

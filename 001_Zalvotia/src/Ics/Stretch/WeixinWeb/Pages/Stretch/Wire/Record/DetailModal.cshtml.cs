@@ -41,12 +41,11 @@ namespace Ics.Stretch.WeixinWeb.Pages.Stretch.Wire.Record
         }
 
         /// <summary>
-        /// This parameter shadows the OK_NG property, so a value bound here does not reach the
-        /// property.
+        /// This parameter shadows the OK_NG property, so it is copied into the property.
         /// </summary>
         public async Task OnGetAsync(Boolean? OK_NG)
         {
-
+            this.OK_NG = OK_NG;
         }
 
 
