@@ -10,11 +10,11 @@ public class StretchDetailModalTests : IClassFixture<StretchHostFactory>
 
     public StretchDetailModalTests(StretchHostFactory factory) => _factory = factory;
 
-    private StretchDetail SeedDetail(Guid platFormId)
+    private StretchDetail SeedDetail(Guid platformId)
     {
         var detail = new StretchDetail
         {
-            Id = Guid.NewGuid(), StretchId = Guid.NewGuid(), PlatFormId = platFormId, TensionControl = 1395,
+            Id = Guid.NewGuid(), StretchId = Guid.NewGuid(), PlatFormId = platformId, TensionControl = 1395,
             RecordTime = new DateTime(2026, 12, 1, 9, 40, 5)
         };
         _factory.Seed(detail);

@@ -25,13 +25,13 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
         public Guid stretchRealRecordId { get; set; }
         public StretchDetailDto detail { get; set; }
         public DetailModalModel(IStretchDetailAppService stretchDetailAppService,
-            IStretchRecordAppService streatchService, IPlatformAppService platFormService)
+            IStretchRecordAppService stretchService, IPlatformAppService platformService)
         {
             // Points object mapping at this web module's mapping profiles.
             ObjectMapperContext = typeof(StretchWeixinWebModule);
             this.stretchDetailAppService = stretchDetailAppService;
-            _streatchService = streatchService;
-            _platFormService = platFormService;
+            _stretchService = stretchService;
+            _platformService = platformService;
         }
         public async Task<IActionResult> OnGetAsync()
         {

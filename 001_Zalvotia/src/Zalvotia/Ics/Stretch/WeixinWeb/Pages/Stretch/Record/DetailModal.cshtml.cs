@@ -13,25 +13,25 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
         /// Stays null until the fetch assigns it; the view renders a placeholder row while it is
         /// null.
         /// </summary>
-        public PlatformDto platForm;
+        public PlatformDto platform;
         public StretchRecordDto stretch;
-        private readonly IPlatformAppService _platFormService;
-        private readonly IStretchRecordAppService _streatchService;
+        private readonly IPlatformAppService _platformService;
+        private readonly IStretchRecordAppService _stretchService;
         /// <summary>
-        /// The view awaits this before reading platForm.
+        /// The view awaits this before reading platform.
         /// </summary>
         public async Task
-GetPlatForms(Guid platFormId)
+GetPlatform(Guid platformId)
         {
-                platForm = await _platFormService.GetAsync(platFormId);
+                platform = await _platformService.GetAsync(platformId);
         }
         /// <summary>
         /// Loads the record into stretch; the caller awaits it.
         /// </summary>
         public async Task
-GetStrecth(Guid strechId)
+GetStretch(Guid stretchId)
         {
-                stretch = await _streatchService.GetAsync(strechId);
+                stretch = await _stretchService.GetAsync(stretchId);
         }
     }
 }
