@@ -7,7 +7,7 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Records.StretchRecord;
 public partial class DetailModalModel:StretchPageModel
 {
     /// <summary>
-    /// The detail the caller sent in the query; the view reads it as Model.Model.
+    /// The detail the caller sent in the query.
     /// </summary>
-    public StretchDetailDto Model { get; set; }
+    public StretchDetailDto Detail { get; set; }
 }

@@ -45,7 +45,7 @@ namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Records.StretchRecord
         /// </summary>
         public virtual async Task OnGetAsync(StretchDetailDto detail)
         {
-            Model = detail;
+            Detail = detail;
 
             var dto = await _recordService.GetAsync(Id);
             ViewModel = dto;
