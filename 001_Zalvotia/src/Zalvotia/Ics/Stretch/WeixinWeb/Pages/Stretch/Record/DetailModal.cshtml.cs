@@ -1,37 +1,44 @@
-using System;
-using System.Threading.Tasks;
-using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.Mvc.RazorPages;
 using Zalvotia.Ics.Stretch.Platforms;
 using Zalvotia.Ics.Stretch.Records;
 using Zalvotia.Ics.Stretch.Records.Dtos;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.RazorPages;
+using System;
+using System.Linq.Dynamic.Core;
+using System.Threading.Tasks;
+using Volo.Abp;
+
 namespace Zalvotia.Ics.Stretch.WeixinWeb.Pages.Stretch.Record
 {
+    /// <summary>
+    /// Page model for the record detail pop-up; it loads one stretch record by id so the view can
+    /// render its number and tension values.
+    /// </summary>
     public partial class DetailModalModel : StretchPageModel
     {
         /// <summary>
-        /// Stays null until the fetch assigns it; the view renders a placeholder row while it is
-        /// null.
+        /// SupportsGet lets the id bind from the query string of the GET that opens the modal, not
+        /// only from a posted form.
         /// </summary>
-        public PlatformDto platform;
-        public StretchRecordDto stretch;
-        private readonly IPlatformAppService _platformService;
-        private readonly IStretchRecordAppService _stretchService;
-        /// <summary>
-        /// The view awaits this before reading platform.
-        /// </summary>
-        public async Task
-GetPlatform(Guid platformId)
+        [BindProperty(SupportsGet = true)]
+        public Guid stretchRealRecordId { get; set; }
+        public StretchDetailDto detail { get; set; }
+        public DetailModalModel(IStretchDetailAppService stretchDetailAppService,
+            IStretchRecordAppService stretchService, IPlatformAppService platformService)
         {
-                platform = await _platformService.GetAsync(platformId);
+            // Points object mapping at this web module's mapping profiles.
+            ObjectMapperContext = typeof(StretchWeixinWebModule);
+            this.stretchDetailAppService = stretchDetailAppService;
+            _stretchService = stretchService;
+            _platformService = platformService;
         }
-        /// <summary>
-        /// Loads the record into stretch; the caller awaits it.
-        /// </summary>
-        public async Task
-GetStretch(Guid stretchId)
+        public async Task<IActionResult> OnGetAsync()
         {
-                stretch = await _stretchService.GetAsync(stretchId);
+            detail = await stretchDetailAppService.GetAsync(stretchRealRecordId);
+            return Page();
+           
         }
+        private readonly IStretchDetailAppService stretchDetailAppService;
     }
 }
